@@ -1,5 +1,4 @@
 using System.IO;
-using QzlogsLib;
 using Xunit;
 
 namespace QzlogsLib.Tests
