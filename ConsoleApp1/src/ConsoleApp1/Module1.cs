@@ -6,7 +6,7 @@ namespace ConsoleApp1
 {
     internal static class Module1
     {
-        private static QzlogsLib.CQzlogs qz = new QzlogsLib.CQzlogs();
+        private static CQzlogs qz = new CQzlogs();
 
         /// <summary>
         /// COM objects created on this thread need a single-threaded apartment.
