@@ -1,6 +1,3 @@
-using System.Diagnostics.CodeAnalysis;
-using System.Security.AccessControl;
-
 namespace QzlogsLib
 {
     public enum WriteFlg
