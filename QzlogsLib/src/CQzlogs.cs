@@ -67,7 +67,7 @@ namespace QzlogsLib
             List<string> parts = new List<string>();
             for (int i = 0; i < dayFormats.Length; i++)
             {
-                if (((int)writeFlg & (16 << i)) != 0)
+                if (((int)writeFlg & ((int)WriteFlg.DAY_DAY << i)) != 0)
                 {
                     parts.Add(now.ToString(dayFormats[i], CultureInfo.InvariantCulture));
                 }
